@@ -88,7 +88,7 @@ namespace WindowsFormsApplication1
                 // An empty path makes Substring throw; the outer catch then lists only "0".
                 string tagb = curdir.Substring(curdir.Length - 1, 1);
                 string rdir;                  
-                if (string.Compare(tagb, "\\") == 0)
+                if (string.Compare(tagb, Path.DirectorySeparatorChar.ToString()) == 0)
                 {
                     rdir = curdir.Substring(0, curdir.Length - 1);
                 }
@@ -173,7 +173,7 @@ namespace WindowsFormsApplication1
             newfile7 = "00000010_0" + ((picnum).ToString("0000")).Trim() + ".bmp";
             string curdir = textBoxMainDir.Text.Trim();
             string tagb = curdir.Substring(curdir.Length - 1, 1);
-            if (string.Compare(tagb, "\\") == 0)
+            if (string.Compare(tagb, Path.DirectorySeparatorChar.ToString()) == 0)
             {
                 newfulldir1 = curdir + newfile1;
                 newfulldir2 = curdir + newfile2;
@@ -185,13 +185,13 @@ namespace WindowsFormsApplication1
             }
             else
             {
-                newfulldir1 = curdir + "\\" + newfile1;
-                newfulldir2 = curdir + "\\" + newfile2;
-                newfulldir3 = curdir + "\\" + newfile3;
-                newfulldir4 = curdir + "\\" + newfile4;
-                newfulldir5 = curdir + "\\" + newfile5;
-                newfulldir6 = curdir + "\\" + newfile6;
-                newfulldir7 = curdir + "\\" + newfile7;
+                newfulldir1 = curdir + Path.DirectorySeparatorChar + newfile1;
+                newfulldir2 = curdir + Path.DirectorySeparatorChar + newfile2;
+                newfulldir3 = curdir + Path.DirectorySeparatorChar + newfile3;
+                newfulldir4 = curdir + Path.DirectorySeparatorChar + newfile4;
+                newfulldir5 = curdir + Path.DirectorySeparatorChar + newfile5;
+                newfulldir6 = curdir + Path.DirectorySeparatorChar + newfile6;
+                newfulldir7 = curdir + Path.DirectorySeparatorChar + newfile7;
             }
             richTextBox1.Clear();
             newfileadd(newfulldir1);
@@ -239,7 +239,7 @@ namespace WindowsFormsApplication1
 
                     labelMessage.Text = "Dir: " + cdir;
                     string tagb = cdir.Substring(cdir.Length - 1, 1);
-                    if (string.Compare(tagb, "\\") == 0)
+                    if (string.Compare(tagb, Path.DirectorySeparatorChar.ToString()) == 0)
                     {
                         fulldir1 = cdir + labelpic1.Text;
                         fulldir2 = cdir + labelpic2.Text;
@@ -251,13 +251,13 @@ namespace WindowsFormsApplication1
                     }
                     else
                     {
-                        fulldir1 = cdir + "\\" + labelpic1.Text;
-                        fulldir2 = cdir + "\\" + labelpic2.Text;
-                        fulldir3 = cdir + "\\" + labelpic3.Text;
-                        fulldir4 = cdir + "\\" + labelpic4.Text;
-                        fulldir5 = cdir + "\\" + labelpic5.Text;
-                        fulldir6 = cdir + "\\" + labelpic6.Text;
-                        fulldir7 = cdir + "\\" + labelpic7.Text;
+                        fulldir1 = cdir + Path.DirectorySeparatorChar + labelpic1.Text;
+                        fulldir2 = cdir + Path.DirectorySeparatorChar + labelpic2.Text;
+                        fulldir3 = cdir + Path.DirectorySeparatorChar + labelpic3.Text;
+                        fulldir4 = cdir + Path.DirectorySeparatorChar + labelpic4.Text;
+                        fulldir5 = cdir + Path.DirectorySeparatorChar + labelpic5.Text;
+                        fulldir6 = cdir + Path.DirectorySeparatorChar + labelpic6.Text;
+                        fulldir7 = cdir + Path.DirectorySeparatorChar + labelpic7.Text;
                     }
                     // Every load discards dropped but unsaved replacements and disables Save.
                     ok1 = ok2 = ok3 = ok4 = ok5 = ok6 = ok7 = 0;
