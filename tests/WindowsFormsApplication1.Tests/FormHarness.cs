@@ -13,14 +13,14 @@ using Xunit;
 namespace WindowsFormsApplication1.Tests
 {
     /// <summary>
-    /// Starts Form1 as Program does, on a temporary folder holding the given sets, and answers
-    /// its message boxes: each box takes the next queued answer, or Yes when none is queued.
+    /// A temporary folder holding the given sets, on which Start opens Form1 as Program does. It
+    /// answers the form's message boxes: each takes the next queued answer, or Yes when none is.
     /// </summary>
     public sealed class FormHarness : IDisposable
     {
         public static readonly Size[] Sizes = { new Size(1024, 1024), new Size(1024, 1024), new Size(1024, 1024), new Size(1024, 1024), new Size(256, 128), new Size(128, 128), new Size(128, 128) };
         public readonly string Dir;
-        public readonly Form1 Form;
+        public Form1 Form;
         public readonly List<string> Messages = new List<string>();
         public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         private readonly Timer timer = new Timer();
@@ -36,6 +36,10 @@ namespace WindowsFormsApplication1.Tests
                     WriteBmp(PathOf(n, slot), Sizes[slot - 1], Color.Gray);
                 }
             }
+        }
+
+        public void Start()
+        {
             Environment.CurrentDirectory = Dir;
             timer.Interval = 50;
             timer.Tick += AnswerMessageBox;
@@ -84,10 +88,10 @@ namespace WindowsFormsApplication1.Tests
             typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(control), new object[] { e });
         }
 
-        public void Drop(int box, string file)
+        public void Drop(string control, string file)
         {
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
-            Raise("pictureBox" + box, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
+            Raise(control, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
         }
 
         private void AnswerMessageBox(object sender, EventArgs e)
@@ -108,7 +112,10 @@ namespace WindowsFormsApplication1.Tests
         public void Dispose()
         {
             timer.Dispose();
-            Form.Dispose();
+            if (Form != null)
+            {
+                Form.Dispose();
+            }
             Environment.CurrentDirectory = Path.GetTempPath();
             Directory.Delete(Dir, true);
         }
