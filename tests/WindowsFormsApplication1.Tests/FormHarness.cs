@@ -20,7 +20,7 @@ namespace WindowsFormsApplication1.Tests
     {
         public static readonly Size[] Sizes = { new Size(1024, 1024), new Size(1024, 1024), new Size(1024, 1024), new Size(1024, 1024), new Size(256, 128), new Size(128, 128), new Size(128, 128) };
         public readonly string Dir;
-        public Form1 Form;
+        private Form1 Form;
         public readonly List<string> Messages = new List<string>();
         public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         private readonly Timer timer = new Timer();
