@@ -20,7 +20,7 @@ namespace WindowsFormsApplication1.Tests
     {
         public static readonly Size[] Sizes = { new Size(1024, 1024), new Size(1024, 1024), new Size(1024, 1024), new Size(1024, 1024), new Size(256, 128), new Size(128, 128), new Size(128, 128) };
         public readonly string Dir;
-        private Form1 Form;
+        private Form1 form;
         public readonly List<string> Messages = new List<string>();
         public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         private readonly Timer timer = new Timer();
@@ -44,8 +44,8 @@ namespace WindowsFormsApplication1.Tests
             timer.Interval = 50;
             timer.Tick += AnswerMessageBox;
             timer.Start();
-            Form = new Form1();
-            Form.Show();
+            form = new Form1();
+            form.Show();
             Application.DoEvents();
         }
 
@@ -77,7 +77,7 @@ namespace WindowsFormsApplication1.Tests
         /// </summary>
         public T Get<T>(string name)
         {
-            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace WindowsFormsApplication1.Tests
         {
             foreach (Form f in Application.OpenForms)
             {
-                if (f != Form && f.Visible && f.DialogResult == DialogResult.None)
+                if (f != form && f.Visible && f.DialogResult == DialogResult.None)
                 {
                     // Mono's message box keeps its text in msgbox_text.
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -112,9 +112,9 @@ namespace WindowsFormsApplication1.Tests
         public void Dispose()
         {
             timer.Dispose();
-            if (Form != null)
+            if (form != null)
             {
-                Form.Dispose();
+                form.Dispose();
             }
             Environment.CurrentDirectory = Path.GetTempPath();
             Directory.Delete(Dir, true);
