@@ -88,7 +88,9 @@ namespace WindowsFormsApplication1
                 // An empty path makes Substring throw; the outer catch then lists only "0".
                 string tagb = curdir.Substring(curdir.Length - 1, 1);
                 string rdir;                  
-                if (string.Compare(tagb, Path.DirectorySeparatorChar.ToString()) == 0)
+                // A root such as C:\ or / keeps its separator; without it C: names the drive's
+                // current directory and / becomes "".
+                if (string.Compare(tagb, Path.DirectorySeparatorChar.ToString()) == 0 && curdir != Path.GetPathRoot(curdir))
                 {
                     rdir = curdir.Substring(0, curdir.Length - 1);
                 }
@@ -982,13 +984,13 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = new Pen(Color.Red);
+            Pen mypen = Pens.Red;
             // The FixedSingle border set by ReplaceImage doubles as the "replaced, not yet saved"
             // mark. The red frame is drawn only for such boxes, and updatefilenumber clears it on
             // every load.
             if (pictureBox1.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.X + e.ClipRectangle.Width - 1, e.ClipRectangle.Y + e.ClipRectangle.Height - 1);
+                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
 
@@ -998,10 +1000,10 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = new Pen(Color.Red);
+            Pen mypen = Pens.Red;
             if (pictureBox2.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.X + e.ClipRectangle.Width - 1, e.ClipRectangle.Y + e.ClipRectangle.Height - 1);
+                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
@@ -1010,10 +1012,10 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = new Pen(Color.Red);
+            Pen mypen = Pens.Red;
             if (pictureBox3.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, e.ClipRectangle.X, e.ClipRectangle.Y  , e.ClipRectangle.X + e.ClipRectangle.Width - 1  , e.ClipRectangle.Y + e.ClipRectangle.Height - 1);
+                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
@@ -1022,10 +1024,10 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = new Pen(Color.Red);
+            Pen mypen = Pens.Red;
             if (pictureBox4.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.X + e.ClipRectangle.Width - 1, e.ClipRectangle.Y + e.ClipRectangle.Height - 1);
+                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
@@ -1034,10 +1036,10 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = new Pen(Color.Red);
+            Pen mypen = Pens.Red;
             if (pictureBox5.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.X + e.ClipRectangle.Width - 1, e.ClipRectangle.Y + e.ClipRectangle.Height - 1);
+                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
@@ -1046,10 +1048,10 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = new Pen(Color.Red);
+            Pen mypen = Pens.Red;
             if (pictureBox6.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.X + e.ClipRectangle.Width - 1, e.ClipRectangle.Y + e.ClipRectangle.Height - 1);
+                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
@@ -1058,10 +1060,10 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = new Pen(Color.Red);
+            Pen mypen = Pens.Red;
             if (pictureBox7.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.X + e.ClipRectangle.Width - 1, e.ClipRectangle.Y + e.ClipRectangle.Height - 1);
+                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
