@@ -267,16 +267,8 @@ namespace WindowsFormsApplication1
                     buttonSave.Enabled = false;
                     //无色边框
                     {
-                        PictureBox cp1 = pictureBox1;
-                        PictureBox cp2 = pictureBox2;
-                        PictureBox cp3 = pictureBox3;
-                        PictureBox cp4 = pictureBox4;
-                        PictureBox cp5 = pictureBox5;
-                        PictureBox cp6 = pictureBox6;
-                        PictureBox cp7 = pictureBox7;
-                        cp7.BorderStyle = BorderStyle.None;
-                        BorderStyle mybor = BorderStyle.None;
-                        cp1.BorderStyle = cp2.BorderStyle = cp3.BorderStyle = cp4.BorderStyle = cp5.BorderStyle = cp6.BorderStyle = mybor;
+                        pictureBox7.BorderStyle = BorderStyle.None;
+                        pictureBox1.BorderStyle = pictureBox2.BorderStyle = pictureBox3.BorderStyle = pictureBox4.BorderStyle = pictureBox5.BorderStyle = pictureBox6.BorderStyle = BorderStyle.None;
 
                         ShowMyImage(fulldir1, pictureBox1, MyImage1, ref ok1);
                         ShowMyImage(fulldir2, pictureBox2, MyImage2, ref ok2);
