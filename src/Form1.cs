@@ -976,13 +976,12 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = Pens.Red;
             // The FixedSingle border set by ReplaceImage doubles as the "replaced, not yet saved"
             // mark. The red frame is drawn only for such boxes, and updatefilenumber clears it on
             // every load.
             if (pictureBox1.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
+                e.Graphics.DrawRectangle(Pens.Red, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
 
@@ -992,10 +991,9 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = Pens.Red;
             if (pictureBox2.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
+                e.Graphics.DrawRectangle(Pens.Red, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
@@ -1004,10 +1002,9 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = Pens.Red;
             if (pictureBox3.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
+                e.Graphics.DrawRectangle(Pens.Red, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
@@ -1016,10 +1013,9 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = Pens.Red;
             if (pictureBox4.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
+                e.Graphics.DrawRectangle(Pens.Red, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
@@ -1028,10 +1024,9 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = Pens.Red;
             if (pictureBox5.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
+                e.Graphics.DrawRectangle(Pens.Red, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
@@ -1040,10 +1035,9 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = Pens.Red;
             if (pictureBox6.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
+                e.Graphics.DrawRectangle(Pens.Red, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
@@ -1052,10 +1046,9 @@ namespace WindowsFormsApplication1
         {
             PictureBox currpb = (PictureBox)sender;
 
-            Pen mypen = Pens.Red;
             if (pictureBox7.BorderStyle != BorderStyle.None)
             {
-                e.Graphics.DrawRectangle(mypen, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
+                e.Graphics.DrawRectangle(Pens.Red, currpb.ClientRectangle.X, currpb.ClientRectangle.Y, currpb.ClientRectangle.Width - 1, currpb.ClientRectangle.Height - 1);
 
             }
         }
