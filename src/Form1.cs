@@ -675,8 +675,7 @@ namespace WindowsFormsApplication1
                     return;
                 }
                 FileInfo fi = new FileInfo(fileToDisplay);
-                string lowerfilename = fi.Extension;
-                if (!string.Equals(lowerfilename, ".bmp", StringComparison.OrdinalIgnoreCase))
+                if (!string.Equals(fi.Extension, ".bmp", StringComparison.OrdinalIgnoreCase))
                 {
                     MessageBox.Show("必须为.bmp图片！");
                     return;
