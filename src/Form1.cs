@@ -552,27 +552,27 @@ namespace WindowsFormsApplication1
 
             getnums(newitem);
         }
-        private void renametonewfile(string oldfile1, string newfile1, Bitmap newbmp)
+        private void renametonewfile(string oldfile, string newfile, Bitmap newbmp)
         {
             try
             {
                 
                 
-                    richTextBox1.AppendText("[复制] " + oldfile1 + " 到 " + newfile1);
+                    richTextBox1.AppendText("[复制] " + oldfile + " 到 " + newfile);
                     // Copy with overwrite and then delete, rather than File.Move, because Move
                     // throws when the target already exists.
-                    File.Copy(oldfile1, newfile1, true);
+                    File.Copy(oldfile, newfile, true);
                     richTextBox1.AppendText(" 成功.\n");
 
-                    richTextBox1.AppendText("[删除] " + oldfile1);
-                    File.Delete(oldfile1);
+                    richTextBox1.AppendText("[删除] " + oldfile);
+                    File.Delete(oldfile);
                     richTextBox1.AppendText(" 成功.\n\n");
                 
 
             }
             catch(Exception ex)
             {
-                richTextBox1.AppendText("\n[改名出错！] " + oldfile1 + " 到 " + newfile1 + "\n原因："+ex.Message+"\n");
+                richTextBox1.AppendText("\n[改名出错！] " + oldfile + " 到 " + newfile + "\n原因："+ex.Message+"\n");
                 // Rethrow so the caller stops before touching the remaining variants.
                 throw;
             }
