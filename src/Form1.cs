@@ -297,7 +297,7 @@ namespace WindowsFormsApplication1
             catch (Exception ex)
             {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show("程序出现异常错误！ " + ex.Message.ToString());
+                MessageBox.Show("程序出现异常错误！ " + ex.Message);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -344,7 +344,7 @@ namespace WindowsFormsApplication1
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("载入错误信息图片出现异常错误！ " + ex.Message.ToString());
+                    MessageBox.Show("载入错误信息图片出现异常错误！ " + ex.Message);
 
                 }
 
